@@ -1,0 +1,8 @@
+namespace SimpleLightProbePlacer
+{
+    public enum LightProbeVolumeType
+    { 
+        Fixed,
+        Float
+    }
+}
