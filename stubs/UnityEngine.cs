@@ -24,7 +24,6 @@ namespace UnityEngine
 
         public bool activeSelf = true;
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
         public void SetActive(bool value) => activeSelf = value;
 

@@ -54,7 +54,7 @@ namespace Packer
             for (var i = 0; i < navBlockers.Length; i++)
             {
                 if (!navBlockers[i]) return;
-                navBlockers[i].gameObject.SetActive(toggle);
+                navBlockers[i].SetActive(toggle);
             }
         }
     }
