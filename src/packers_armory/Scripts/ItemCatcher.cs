@@ -43,12 +43,7 @@ namespace Packer
                 var SingleRayStart = collision.transform.root.position;
                 SingleRayStart.y = castFloor + castYHeight;
                 RaycastHit hit;
-                var Ray = new Ray
-                {
-                    direction = Vector3.down,
-                    origin = SingleRayStart
-                };
-                if (Physics.Raycast(Ray, out hit, castYHeight + 10))
+                if (Physics.Raycast(new Ray(SingleRayStart, Vector3.down), out hit, castYHeight + 10))
                 {
                     objectRigidbody.velocity = Vector3.zero;
                     objectRigidbody.angularVelocity = Vector3.zero;
